@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using Com.Evletro.Common.Droid.Util;
 using Com.Evletro.Common.Efa.Basic;
@@ -44,7 +45,8 @@ public class AppTests
         Assert.Equal(Color.FromHex("#FFA700"), Application.Current.Resources["PrimaryColor"]);
         Assert.IsType<Style>(Application.Current.Resources["LabelSmallStyle"]);
         Assert.Equal(Resource.Layout.ACL_NAV_navigationbar, FormsAppCompatActivity.ToolbarResource);
-        Assert.Equal("SW", AndroidDeviceAndAppInfo.AppUriScheme);
+        Assert.Equal("sw", AndroidDeviceAndAppInfo.AppUriScheme);
+        Assert.Equal("sw", typeof(MainActivity).GetCustomAttribute<global::Android.App.IntentFilterAttribute>().DataScheme);
         Assert.Same(_activity, AndroidNavigationService.CurrentActivity);
     }
 

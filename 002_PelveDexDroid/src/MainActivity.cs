@@ -14,14 +14,14 @@ namespace PelveDex.Droid
     [global::Android.App.ActivityAttribute(Label = "Lanronor SW", Icon = "@drawable/icon", MainLauncher = false, ConfigurationChanges = global::Android.Content.PM.ConfigChanges.ScreenSize | global::Android.Content.PM.ConfigChanges.Orientation, LaunchMode = global::Android.Content.PM.LaunchMode.SingleTask, ScreenOrientation = global::Android.Content.PM.ScreenOrientation.Portrait, Exported = true)]
     [global::Android.App.IntentFilter(new string[] { global::Android.Content.Intent.ActionView },
       Categories = new string[] { global::Android.Content.Intent.CategoryDefault, global::Android.Content.Intent.CategoryBrowsable },
-      DataScheme = "SW")]
+      DataScheme = "sw")]
     public class MainActivity : CompanionActivity
     {
         protected override void OnCreate(Bundle bundle)
         {
             // Must match the intent filter's DataScheme so links the app builds are routed back to
             // this screen.
-            AndroidDeviceAndAppInfo.AppUriScheme = "SW";
+            AndroidDeviceAndAppInfo.AppUriScheme = "sw";
             // Has to be set before LoadApplication, which builds the toolbar from it.
             FormsAppCompatActivity.ToolbarResource = Resource.Layout.ACL_NAV_navigationbar;
             base.OnCreate(bundle);
