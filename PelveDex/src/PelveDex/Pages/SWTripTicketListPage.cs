@@ -123,7 +123,7 @@ namespace PelveDex.Pages
                 VerticalOptions = LayoutOptions.Center,
                 Text = labelText
             };
-            var ratingView = new ClickableLabel(bottomLabel)
+            var clickableLabel = new ClickableLabel(bottomLabel)
             {
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 Margin = EvletroThickness.Thickness(16, 6, 0, 6)
@@ -139,8 +139,8 @@ namespace PelveDex.Pages
             };
 
 
-            ratingView.GestureRecognizers.Add(tapGestureRecognizer);
-            return ratingView;
+            clickableLabel.GestureRecognizers.Add(tapGestureRecognizer);
+            return clickableLabel;
 
         }
 
